@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated
+{
+    [XmlType(Namespace = "http://services.cl.dallatia.com")]
+    public partial class CustomerBean
+    {
+        public string UID;
+        public string name;
+        public string accountNumber;
+    }
+}
