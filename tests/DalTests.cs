@@ -40,7 +40,6 @@ namespace Dallatia.Electrical.Tests
         {
             INVOICE_SEARCH_RESULT lResult = new INVOICE_SEARCH_RESULT();
             Assert.Null(lResult.UID);
-            lResult["BASEAMOUNT"] = DBNull.Value;
             Assert.Null(lResult.BASEAMOUNT);
         }
 

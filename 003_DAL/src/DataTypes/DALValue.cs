@@ -8,12 +8,12 @@ namespace DAL.DataTypes
     public static class DALValue
     {
         /// <summary>
-        /// The stored value as a DVal&lt;T&gt;: null when nothing (or a database null) is stored, and
+        /// The stored value as a DVal&lt;T&gt;: null when nothing is stored, and
         /// any other value converted to T, so a value that does not convert throws here.
         /// </summary>
         public static DVal<T> Cast<T>(object aValue)
         {
-            if (aValue == null || aValue is DBNull)
+            if (aValue == null)
             {
                 return null;
             }
