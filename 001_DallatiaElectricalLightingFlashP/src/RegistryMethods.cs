@@ -383,7 +383,7 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Logic
                 FlashProKey _key = aKeyCollection.FindKey(_keyName);
                 if (_key == null)
                 {
-                    _key = CreateKey(aKeyCollection, aPath);
+                    _key = CreateKey(aKeyCollection, _keyName);
                 }
                 if (_key.FlashProValues[_valueName] == null)
                 {
@@ -586,7 +586,7 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Logic
                 FlashProKey _key = aKeyCollection.FindKey(_keyName);
                 if (_key == null)
                 {
-                    _key = CreateKey(aKeyCollection, aPath);
+                    _key = CreateKey(aKeyCollection, _keyName);
                 }
                 if (_key.FlashProValues[_valueName] == null)
                 {
@@ -629,7 +629,7 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Logic
                 FlashProKey _key = aKeyCollection.FindKey(_keyName);
                 if (_key == null)
                 {
-                    _key = CreateKey(aKeyCollection, aPath);
+                    _key = CreateKey(aKeyCollection, _keyName);
                 }
                 if (_key.FlashProValues[_valueName] == null)
                 {
@@ -672,7 +672,7 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Logic
                 FlashProKey _key = aKeyCollection.FindKey(_keyName);
                 if (_key == null)
                 {
-                    _key = CreateKey(aKeyCollection, aPath);
+                    _key = CreateKey(aKeyCollection, _keyName);
                 }
                 if (_key.FlashProValues[_valueName] == null)
                 {
