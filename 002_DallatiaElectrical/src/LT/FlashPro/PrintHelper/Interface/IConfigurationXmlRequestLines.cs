@@ -1,4 +1,5 @@
 using Dallatia.Electrical.LT.FlashPro.PrintHelper.Objects;
+using Dallatia.Electrical.ProductConfiguration.Gateway.DTO.Common;
 using System.Runtime.InteropServices;
 
 namespace Dallatia.Electrical.LT.FlashPro.PrintHelper.Interface

@@ -1,9 +1,10 @@
 namespace Dallatia.Electrical.ProductConfiguration.Gateway.DTO.Common
 {
     using System.Runtime.Serialization;
+    using Dallatia.Electrical.LT.FlashPro.PrintHelper.Interface;
 
     [DataContract(Name = "ConfigurationXmlItem", Namespace = "http://objects.gateway.productconfiguration.example")]
-    public class ConfigurationXmlItem
+    public class ConfigurationXmlRequestLine : IConfigurationXmlRequestLine
     {
         [DataMember]
         public string ConfigurationGuid { get; set; }
