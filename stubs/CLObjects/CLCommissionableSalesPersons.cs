@@ -1,0 +1,8 @@
+// Stand-in for the COM type library's CLCommissionableSalesPersons interface, which is not on these machines.
+// Empty, because nothing names its members.
+namespace CLObjects
+{
+	public interface CLCommissionableSalesPersons
+	{
+	}
+}
