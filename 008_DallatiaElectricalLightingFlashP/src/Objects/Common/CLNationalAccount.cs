@@ -1,0 +1,9 @@
+using System;
+
+namespace Dallatia.Electrical.Lighting.FlashPro.Objects.Common
+{
+    [Serializable]
+    public class CLNationalAccount
+    {
+    }
+}

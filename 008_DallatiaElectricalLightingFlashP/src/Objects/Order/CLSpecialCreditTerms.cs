@@ -1,0 +1,9 @@
+using System;
+
+namespace Dallatia.Electrical.Lighting.FlashPro.Objects.Order
+{
+    [Serializable]
+    public class CLSpecialCreditTerms
+    {
+    }
+}
