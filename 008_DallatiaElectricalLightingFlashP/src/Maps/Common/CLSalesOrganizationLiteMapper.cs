@@ -1,0 +1,12 @@
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
+
+namespace Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common
+{
+    /// <summary>
+    /// Static conversions between SalesOrganizationLiteBean and CLSalesOrganizationLite.
+    /// </summary>
+    internal class CLSalesOrganizationLiteMapper : CLPresenceMapper<CLSalesOrganizationLite, SalesOrganizationLiteBean>
+    {
+    }
+}
