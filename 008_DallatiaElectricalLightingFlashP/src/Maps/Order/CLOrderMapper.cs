@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Generated;
-using Dallatia.Electrical.Lighting.FlashPro.Objects;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Order;
 using log4net;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;

@@ -4,8 +4,7 @@ using System.Reflection;
 using log4net;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Project;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Generated;
-using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Project;
 
 namespace Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Project

@@ -6,10 +6,7 @@ using log4net;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Project;
 
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Common;
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Generated;
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Internal;
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Quote;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
 
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Project;

@@ -1,0 +1,13 @@
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Quote;
+
+namespace Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Quote
+{
+    /// <summary>
+    /// Static conversions between QuoteLineItemBean and CLQuoteLineItem.
+    /// </summary>
+    internal class CLQuoteLineItemMapper : CLPresenceListMapper<CLQuoteLineItem, CLQuoteLineItems, QuoteLineItemBean>
+    {
+    }
+}
