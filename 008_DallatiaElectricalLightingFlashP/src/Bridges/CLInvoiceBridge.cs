@@ -3,9 +3,11 @@ using System;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Invoice;
 using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Objects;
-using Dallatia.Electrical.Lighting.FlashPro.Messages.Generated;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
 using Dallatia.Electrical.Lighting.FlashPro.Messages.Services;
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
+using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges;
 
 namespace Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Bridges
 {
