@@ -45,7 +45,7 @@ namespace Dallatia.Electrical.Tests
             Assert.Empty(UIDs(CustomerBridge().SearchByName("no such customer", "A1")));
 
             CLCustomer lCustomer = CustomerBridge().SearchByAccountNumber("100003", "A1").Customers.Single();
-            Assert.Equal(new[] { "C3", "Valley Wire and Cable", "100003" }, new[] { lCustomer.UID, lCustomer.Name, lCustomer.AccountNumber });
+            Assert.Equal(new[] { "C3", "Valley Test Customer", "100003" }, new[] { lCustomer.UID, lCustomer.Name, lCustomer.AccountNumber });
         }
 
         [Theory]
