@@ -3,6 +3,10 @@ using System.Configuration;
 using System.IO;
 using Dallatia.Electrical.Lighting.FlashPro.Configuration.Logic;
 using Dallatia.Electrical.Lighting.FlashPro.Configuration.Objects;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Bridges;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Objects;
+using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
 
 namespace Example
 {
@@ -25,6 +29,13 @@ namespace Example
 
             FlashProKeys lSettings = HelperMethods.LoadConfigurationFile();
             Console.WriteLine("Language: " + RegistryMethods.ReadString(lSettings, @"FlashPro\Settings", "Language"));
+
+            // The bridge settings in App.config point at the stand-in back end.
+            CLCustomerResponse lResponse = new CLCustomerBridge(new CLUser() { Name = "example" }).SearchByName("test customer");
+            foreach (CLCustomer lCustomer in lResponse.Customers)
+            {
+                Console.WriteLine("Customer: {0} {1}", lCustomer.AccountNumber, lCustomer.Name);
+            }
         }
     }
 }
