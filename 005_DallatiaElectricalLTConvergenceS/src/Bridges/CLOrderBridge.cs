@@ -1,12 +1,12 @@
 using System;
-using Dallatia.Electrical.LT.Convergence.ServiceBridge.Maps.Order;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Order;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Objects;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Services;
-using Dallatia.Electrical.LT.Convergence.ServiceBridge.Maps.Common;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Maps.SAP;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
-using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Order;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Order;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.SAP;
 
 namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges
