@@ -1,0 +1,83 @@
+// Stand-in for the remote order service: the orders saved through it, kept in memory with the
+// rules of SalesInstruments.
+using System.Linq;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
+
+namespace BackEnd
+{
+    [WebService(Namespace = "http://services.cl.dallatia.com")]
+    [SoapDocumentService(RoutingStyle = SoapServiceRoutingStyle.RequestElement)]
+    public class OrderService : WebService
+    {
+        private static readonly SalesInstruments<OrderBean, OrderResponseBean> Orders =
+            new SalesInstruments<OrderBean, OrderResponseBean>("Order", (x, m) => new OrderResponseBean() { order = x, messages = m });
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean save(OrderRequestBean aRequest)
+        {
+            return Orders.Save(aRequest.order);
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean submit(OrderRequestBean aRequest)
+        {
+            return Orders.Save(aRequest.order, "SUBMITTED");
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean getOrderDetail(SalesInstrumentRequestBean aRequest)
+        {
+            return Orders.Get(aRequest.UID);
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean requestReview(SalesInstrumentRequestBean aRequest)
+        {
+            return Orders.Step(aRequest, "REVIEW_REQUESTED");
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean returnToAgent(SalesInstrumentRequestBean aRequest)
+        {
+            return Orders.Step(aRequest, "RETURNED_TO_AGENT");
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean @lock(SalesInstrumentRequestBean aRequest)
+        {
+            return Orders.Lock(aRequest);
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderResponseBean unLock(SalesInstrumentRequestBean aRequest)
+        {
+            return Orders.UnLock(aRequest);
+        }
+
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderSearchResponseBean search(OrderSearchRequestBean aRequest)
+        {
+            return new OrderSearchResponseBean()
+            {
+                orders = Orders.Search(aRequest).Select(x => new OrderSummaryBean() { UID = x.UID, orderNumber = x.orderNumber }).ToArray(),
+                messages = new Message[0]
+            };
+        }
+
+        /// <summary>
+        /// The snapshot SAP holds of a stored order: its UID and SAP order number.
+        /// </summary>
+        [WebMethod, SoapDocumentMethod("")]
+        public OrderSnapshotResponseBean getCurrentOrderSnapshot(OrderSnapshotRequestBean aRequest)
+        {
+            OrderResponseBean lOrder = Orders.Get(aRequest.orderUID);
+            return new OrderSnapshotResponseBean()
+            {
+                sapOrderBean = lOrder.order == null ? null : new SAPOrderBean() { UID = lOrder.order.UID, SAPOrderNumber = lOrder.order.SAPOrderNumber },
+                messages = lOrder.messages
+            };
+        }
+    }
+}

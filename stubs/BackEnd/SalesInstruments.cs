@@ -1,0 +1,138 @@
+// Stand-in for the remote back-end's store of saved sales instruments (orders, and in the same way
+// projects and quotes): the beans kept in memory by UID, the lock holders, and the rules their
+// services share. A service keeps one in a static field and answers with what it returns.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
+
+namespace BackEnd
+{
+    /// <summary>
+    /// TBean has the fields UID, statusCode and creationDate (OrderBean, ProjectBean, QuoteBean);
+    /// TResponse is made from a bean and messages.
+    /// </summary>
+    public class SalesInstruments<TBean, TResponse> where TBean : class
+    {
+        private readonly string _Kind;
+        private readonly Func<TBean, Message[], TResponse> _Answer;
+        private readonly Dictionary<string, TBean> _Beans = new Dictionary<string, TBean>();
+        private readonly Dictionary<string, string> _LockHolders = new Dictionary<string, string>();
+
+        public SalesInstruments(string aKind, Func<TBean, Message[], TResponse> aAnswer)
+        {
+            _Kind = aKind;
+            _Answer = aAnswer;
+        }
+
+        /// <summary>
+        /// Stores the bean, giving it a new UID when it has none, and the status code when one is
+        /// given.
+        /// </summary>
+        public TResponse Save(TBean aBean, string aStatusCode = null)
+        {
+            lock (_Beans)
+            {
+                if (string.IsNullOrEmpty(Text(aBean, "UID"))) Set(aBean, "UID", Guid.NewGuid().ToString("N"));
+                if (aStatusCode != null) Set(aBean, "statusCode", aStatusCode);
+                _Beans[Text(aBean, "UID")] = aBean;
+                return _Answer(aBean, new Message[0]);
+            }
+        }
+
+        public TResponse Get(string aUID)
+        {
+            return Act(aUID, x => null);
+        }
+
+        /// <summary>
+        /// Records the step in the stored bean's status code.
+        /// </summary>
+        public TResponse Step(SalesInstrumentRequestBean aRequest, string aStatusCode)
+        {
+            return Act(aRequest.UID, x => { Set(x, "statusCode", aStatusCode); return null; });
+        }
+
+        /// <summary>
+        /// Records the agent as the lock holder; a lock held by another agent is refused.
+        /// </summary>
+        public TResponse Lock(SalesInstrumentRequestBean aRequest)
+        {
+            return Act(aRequest.UID, x => HeldByOther(aRequest) ?? Do(() => _LockHolders[aRequest.UID] = aRequest.agentUID));
+        }
+
+        /// <summary>
+        /// Clears the lock; one held by another agent is refused.
+        /// </summary>
+        public TResponse UnLock(SalesInstrumentRequestBean aRequest)
+        {
+            return Act(aRequest.UID, x => HeldByOther(aRequest) ?? Do(() => _LockHolders.Remove(aRequest.UID)));
+        }
+
+        /// <summary>
+        /// The stored beans that every criterion given matches: a text criterion equals the bean's
+        /// field of the same name (projectName, by which the bridges send a project number, matches
+        /// the project name or the project number), createStartDate and createEndDate bound
+        /// creationDate. Empty texts, unset dates and criteria that name no field of the bean are
+        /// ignored.
+        /// </summary>
+        public TBean[] Search(object aCriteria)
+        {
+            lock (_Beans)
+            {
+                return _Beans.Values.Where(x => aCriteria.GetType().GetFields().All(f => Matches(x, f.Name, f.GetValue(aCriteria)))).ToArray();
+            }
+        }
+
+        private static bool Matches(TBean aBean, string aCriterion, object aValue)
+        {
+            DateTime lCreated = (DateTime)typeof(TBean).GetField("creationDate").GetValue(aBean);
+            if (aValue == null || aValue.Equals("") || aValue.Equals(default(DateTime))) return true;
+            if (aCriterion == "createStartDate") return lCreated >= (DateTime)aValue;
+            if (aCriterion == "createEndDate") return lCreated <= (DateTime)aValue;
+            if (!(aValue is string) || typeof(TBean).GetField(aCriterion) == null) return true;
+            return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
+        }
+
+        /// <summary>
+        /// Runs the action on the stored bean and answers it, or answers an ERROR message with the
+        /// action's refusal or for an unknown UID.
+        /// </summary>
+        private TResponse Act(string aUID, Func<TBean, string> aAction)
+        {
+            lock (_Beans)
+            {
+                TBean lBean;
+                string lError = _Beans.TryGetValue(aUID ?? "", out lBean) ? aAction(lBean) : string.Format("Unknown {0} {1}", _Kind.ToLower(), aUID);
+                if (lError != null)
+                {
+                    return _Answer(null, new[] { new Message() { group = _Kind, text = lError, type = "ERROR" } });
+                }
+                return _Answer(lBean, new Message[0]);
+            }
+        }
+
+        private string HeldByOther(SalesInstrumentRequestBean aRequest)
+        {
+            string lHolder;
+            return _LockHolders.TryGetValue(aRequest.UID, out lHolder) && lHolder != aRequest.agentUID
+                ? string.Format("{0} {1} is locked by {2}", _Kind, aRequest.UID, lHolder) : null;
+        }
+
+        private static string Do(Action aAction)
+        {
+            aAction();
+            return null;
+        }
+
+        private static string Text(TBean aBean, string aField)
+        {
+            return typeof(TBean).GetField(aField).GetValue(aBean) as string;
+        }
+
+        private static void Set(TBean aBean, string aField, string aValue)
+        {
+            typeof(TBean).GetField(aField).SetValue(aBean, aValue);
+        }
+    }
+}
