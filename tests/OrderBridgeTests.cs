@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web.Services.Protocols;
+using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
+using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Messages;
+using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.SAP;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges;
+using Dallatia.Electrical.LT.Convergence.ServiceBridge.Objects;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Order;
+using Microsoft.Web.Services3;
+using Xunit;
+
+namespace Dallatia.Electrical.Tests
+{
+    /// <summary>
+    /// Job 14: the order bridge against the stand-in back end, which keeps the saved orders in
+    /// memory; and its timeout-retry rule against a loopback listener.
+    /// </summary>
+    [Collection("BackEnd")]
+    public class OrderBridgeTests
+    {
+        private static readonly CLUser _User = new CLUser() { Name = "tester", IsCooper = false };
+        // The server name comes from the settings, which the fixture points at the stand-in.
+        private readonly CLOrderBridge _Bridge = new CLOrderBridge(_User);
+
+        public OrderBridgeTests(StandInBackEnd aBackEnd)
+        {
+        }
+
+        private CLOrder Saved(string aSAPOrderNumber = null)
+        {
+            CLOrderResponse lSaved = _Bridge.Save(new CLOrder()
+            {
+                OrderNumber = "O-" + Guid.NewGuid().ToString("N"),
+                ProjectNumber = "P-100",
+                SAPOrderNumber = aSAPOrderNumber,
+                CreationDate = new DateTime(2020, 5, 1),
+                Agent = new CLAgentLite(),
+                ShipToAddress = new CLAddress(),
+                OrderLineItems = new CLOrderLineItems() { new CLOrderLineItem(), new CLOrderLineItem() }
+            });
+            Assert.Empty(lSaved.Messages);
+            return lSaved.Order;
+        }
+
+        private static CLOrderSummaryResponse Search(CLOrderBridge aBridge, string aOrderNumber, DateTime aCreateStartDate = default(DateTime), DateTime aCreateEndDate = default(DateTime))
+        {
+            return aBridge.Search(null, null, null, null, aCreateStartDate, aCreateEndDate, null, null, null, null, aOrderNumber, null, null, null, null, null, false, null);
+        }
+
+        private static void AssertError(CLMessages aMessages, string aText)
+        {
+            CLMessage lMessage = Assert.Single(aMessages);
+            Assert.Equal(CLMessage.MessageTypes.ERROR, lMessage.MessageType);
+            Assert.Equal(aText, lMessage.Text);
+        }
+
+        [Fact]
+        public void SavesOrdersAndGetsOneBackWithItsFields()
+        {
+            CLOrder lFirst = Saved();
+            CLOrder lSecond = Saved();
+            Assert.NotEqual(lFirst.UID, lSecond.UID);
+
+            CLOrderResponse lGot = _Bridge.Get(lSecond.UID);
+            Assert.Empty(lGot.Messages);
+            Assert.Equal(new[] { lSecond.UID, lSecond.OrderNumber, "P-100" }, new[] { lGot.Order.UID, lGot.Order.OrderNumber, lGot.Order.ProjectNumber });
+            Assert.Equal(new DateTime(2020, 5, 1), lGot.Order.CreationDate);
+            Assert.NotNull(lGot.Order.Agent);
+            Assert.NotNull(lGot.Order.ShipToAddress);
+            Assert.Equal(2, lGot.Order.OrderLineItems.Count);
+        }
+
+        [Fact]
+        public void SearchesByOrderNumberWithinTheCreateDates()
+        {
+            CLOrder lOrder = Saved();
+            Saved();
+
+            CLOrderSummary lFound = Assert.Single(Search(_Bridge, lOrder.OrderNumber, new DateTime(2020, 4, 1), new DateTime(2020, 6, 1)).OrderSummaries);
+            Assert.Equal(new[] { lOrder.UID, lOrder.OrderNumber }, new[] { lFound.UID, lFound.OrderNumber });
+            Assert.Empty(Search(_Bridge, lOrder.OrderNumber, new DateTime(2020, 5, 2)).OrderSummaries);
+        }
+
+        [Fact]
+        public void ALockByOneAgentIsRefusedToAnotherUntilUnlocked()
+        {
+            string lUID = Saved().UID;
+
+            Assert.Empty(_Bridge.Lock(lUID, "A1").Messages);
+            CLOrderResponse lRefused = _Bridge.Lock(lUID, "A2");
+            Assert.Null(lRefused.Order);
+            AssertError(lRefused.Messages, "Order " + lUID + " is locked by A1");
+            AssertError(_Bridge.UnLock(lUID, "A2").Messages, "Order " + lUID + " is locked by A1");
+
+            Assert.Empty(_Bridge.UnLock(lUID, "A1").Messages);
+            Assert.Equal(lUID, _Bridge.Lock(lUID, "A2").Order.UID);
+        }
+
+        [Fact]
+        public void SubmitReviewAndReturnToAgentChangeTheStatus()
+        {
+            CLOrder lOrder = Saved();
+
+            Assert.Equal("SUBMITTED", _Bridge.Submit(lOrder).Order.StatusCode);
+            Assert.Equal("REVIEW_REQUESTED", _Bridge.RequestReview(lOrder.UID, "A1").Order.StatusCode);
+            Assert.Equal("RETURNED_TO_AGENT", _Bridge.ReturnToAgent(lOrder.UID, "A1").Order.StatusCode);
+            Assert.Equal("RETURNED_TO_AGENT", _Bridge.Get(lOrder.UID).Order.StatusCode);
+        }
+
+        [Fact]
+        public void GetsTheCurrentSnapshotOfAnOrderOrAnErrorMessage()
+        {
+            CLOrder lOrder = Saved("S-4711");
+
+            CLSAPOrderResponse lSnapshot = _Bridge.GetCurrentOrderSnapshot(lOrder.UID);
+            Assert.Empty(lSnapshot.Messages);
+            CLSAPOrder lSAPOrder = Assert.Single(lSnapshot.SAPOrders);
+            Assert.Equal(new[] { lOrder.UID, "S-4711" }, new[] { lSAPOrder.UID, lSAPOrder.SAPOrderNumber });
+
+            AssertError(_Bridge.GetCurrentOrderSnapshot("no-such-order").Messages, "Unknown order no-such-order");
+            CLOrderResponse lUnknown = _Bridge.Get("no-such-order");
+            Assert.Null(lUnknown.Order);
+            AssertError(lUnknown.Messages, "Unknown order no-such-order");
+        }
+
+        /// <summary>
+        /// Each of these runs its own retry loop; Lock's is the one Get, UnLock, RequestReview and
+        /// ReturnToAgent share.
+        /// </summary>
+        private static readonly Dictionary<string, Action<CLOrderBridge>> Calls = new Dictionary<string, Action<CLOrderBridge>>()
+        {
+            { "Search", x => Search(x, "O-1") },
+            { "GetCurrentOrderSnapshot", x => x.GetCurrentOrderSnapshot("U1") },
+            { "Lock", x => x.Lock("U1", "A1") },
+            { "Save", x => x.Save(new CLOrder()) },
+            { "Submit", x => x.Submit(new CLOrder()) }
+        };
+
+        [Theory]
+        [InlineData("Search")]
+        [InlineData("GetCurrentOrderSnapshot")]
+        [InlineData("Lock")]
+        [InlineData("Save")]
+        [InlineData("Submit")]
+        public void ACallThatTimesOutIsRetriedTimeoutRetryTimesThenRethrown(string aCall)
+        {
+            Assert.True(_Bridge.TimeoutRetry > 0);
+
+            ResponseProcessingException lException = null;
+            Assert.Equal(1 + _Bridge.TimeoutRetry, Connections(null, x => lException = Assert.Throws<ResponseProcessingException>(() => Calls[aCall](x))));
+            Assert.Equal(WebExceptionStatus.Timeout, Assert.IsType<WebException>(lException.InnerException).Status);
+        }
+
+        [Theory]
+        [InlineData("", typeof(ResponseProcessingException))]
+        [InlineData("HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/xml; charset=utf-8\r\nConnection: close\r\n\r\n"
+            + "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><soap:Fault>"
+            + "<faultcode>soap:Server</faultcode><faultstring>Order service failed</faultstring><detail /></soap:Fault></soap:Body></soap:Envelope>", typeof(SoapException))]
+        public void AnyOtherFailureIsRethrownAtOnce(string aAnswer, Type aException)
+        {
+            Assert.Equal(1, Connections(aAnswer, x => Assert.Throws(aException, () => x.Lock("U1", "A1"))));
+        }
+
+        /// <summary>
+        /// Runs the check with an order bridge pointed at a loopback listener and a call timeout of
+        /// 300 ms, and answers how many connections the bridge made. The listener reads each
+        /// request; it never answers when aAnswer is null, else it writes aAnswer and closes.
+        /// </summary>
+        private static int Connections(string aAnswer, Action<CLOrderBridge> aCheck)
+        {
+            TcpListener lListener = new TcpListener(IPAddress.Loopback, 0);
+            lListener.Start();
+            List<TcpClient> lClients = new List<TcpClient>();
+            Task lAccepting = Task.Run(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        TcpClient lClient = lListener.AcceptTcpClient();
+                        lock (lClients) lClients.Add(lClient);
+                        if (aAnswer == null) continue;
+                        NetworkStream lStream = lClient.GetStream();
+                        byte[] lBuffer = new byte[65536];
+                        StringBuilder lRequest = new StringBuilder();
+                        while (!lRequest.ToString().Contains("Envelope>")) lRequest.Append(Encoding.UTF8.GetString(lBuffer, 0, lStream.Read(lBuffer, 0, lBuffer.Length)));
+                        byte[] lAnswer = Encoding.UTF8.GetBytes(aAnswer);
+                        lStream.Write(lAnswer, 0, lAnswer.Length);
+                        lClient.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // The listener was stopped.
+                }
+            });
+            string lServerName = ConfigurationManager.AppSettings["ServiceBridgeServerName"];
+            try
+            {
+                ConfigurationManager.AppSettings["ServiceBridgeServerName"] = "127.0.0.1:" + ((IPEndPoint)lListener.LocalEndpoint).Port;
+                ConfigurationManager.AppSettings["ServiceBridgeTimeout"] = "300";
+                aCheck(new CLOrderBridge(_User));
+            }
+            finally
+            {
+                ConfigurationManager.AppSettings["ServiceBridgeServerName"] = lServerName;
+                ConfigurationManager.AppSettings.Remove("ServiceBridgeTimeout");
+                lListener.Stop();
+                lAccepting.Wait();
+            }
+            lock (lClients)
+            {
+                lClients.ForEach(x => x.Close());
+                return lClients.Count;
+            }
+        }
+    }
+}
