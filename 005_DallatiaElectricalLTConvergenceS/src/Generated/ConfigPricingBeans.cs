@@ -1,0 +1,63 @@
+namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated
+{
+    // The types of ConfigPricingServiceSoapBinding's SoapInclude list that no other code names:
+    // empty, since nothing names their members.
+    public partial class InventoryAvailabilityResponseBean { }
+    public partial class Array_Of_URLBean { }
+    public partial class Array_Of_HeaderCommentBean { }
+    public partial class Array_Of_CommissionableAgentBean { }
+    public partial class Array_Of_PriceTotalBean { }
+    public partial class Array_Of_LineItemCFGAttribute { }
+    public partial class Array_Of_LineItemCFGPartBean { }
+    public partial class Array_Of_LineItemCFGInstanceBean { }
+    public partial class Array_Of_LineItemConfigurationBean { }
+    public partial class Array_Of_OrderLineItemMiscCommentBean { }
+    public partial class Array_Of_LineCommissionableAgentBean { }
+    public partial class Array_Of_ShipmentRouteBean { }
+    public partial class Array_Of_TrackingInfoBean { }
+    public partial class Array_Of_ShipmentBean { }
+    public partial class Array_Of_OrderLineItemCommentBean { }
+    public partial class Array_Of_OrderLineItemBean { }
+    public partial class OrderCommentBean { }
+    public partial class ProjectQuoteCommentBean { }
+    public partial class LITextBean { }
+    public partial class LIConfigurationBreakDownAdderAttributeBean { }
+    public partial class LIConfigurationBreakDownAdderBean { }
+    public partial class LIConfigurationBreakDownAttributeBean { }
+    public partial class LIConfigurationBreakDownBean { }
+    public partial class LIConfigurationAttributeBean { }
+    public partial class LIConfigurationBean { }
+    public partial class ObjectBean { }
+    public partial class ConvertToOrderLineItemBean { }
+    public partial class PostalCodeBean { }
+    public partial class CarrierBean { }
+    public partial class RoutingBean { }
+    public partial class PriceHistoryBean { }
+    public partial class KeyValueBean { }
+    public partial class ManufacturerBean { }
+    public partial class InvoiceSummaryBean { }
+    public partial class InvoiceLineItemBean { }
+    public partial class InvoiceConditionBean { }
+    public partial class InvoiceTextBean { }
+    public partial class CommissionableBrandBean { }
+    public partial class CommissionableInvoiceBean { }
+    public partial class CommissionableCustomerBean { }
+    public partial class CommissionableTerritoryBean { }
+    public partial class CommissionRangeBean { }
+    public partial class RMAInvoiceInfoItemBean { }
+    public partial class PriceListDetailBean { }
+    public partial class CustomerPriceListGroupBean { }
+    public partial class PriceListBean { }
+    public partial class RMASearchResultBean { }
+    public partial class ResponseBean { }
+    public partial class InventoryAvailabilityDetailBean { }
+    public partial class RMAItemChangeHistoryBean { }
+    public partial class InventoryAvailabilityDistributionCenterBean { }
+    public partial class PriceDetailBean { }
+    public partial class RequestBean { }
+    public partial class RelatedProductBean { }
+    public partial class ConfigurationBean { }
+    public partial class AgentHeaderBean { }
+    public partial class PlantBean { }
+    public partial class PagingBean { }
+}
