@@ -72,7 +72,8 @@ namespace BackEnd
         /// <summary>
         /// The stored beans that every criterion given matches: a text criterion equals the bean's
         /// field of the same name (projectName, by which the bridges send a project number, matches
-        /// the project name or the project number), createStartDate and createEndDate bound
+        /// the project name or the project number; a status criterion such as quoteStatus, the
+        /// status code field such as quoteStatusCode), createStartDate and createEndDate bound
         /// creationDate. Empty texts, unset dates and criteria that name no field of the bean are
         /// ignored.
         /// </summary>
@@ -90,6 +91,7 @@ namespace BackEnd
             if (aValue == null || aValue.Equals("") || aValue.Equals(default(DateTime))) return true;
             if (aCriterion == "createStartDate") return lCreated >= (DateTime)aValue;
             if (aCriterion == "createEndDate") return lCreated <= (DateTime)aValue;
+            if (aCriterion.EndsWith("Status") && typeof(TBean).GetField(aCriterion) == null) aCriterion += "Code";
             if (!(aValue is string) || typeof(TBean).GetField(aCriterion) == null) return true;
             return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
         }
