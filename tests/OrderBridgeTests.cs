@@ -55,7 +55,7 @@ namespace Dallatia.Electrical.Tests
             return aBridge.Search(null, null, null, null, aCreateStartDate, aCreateEndDate, null, null, null, null, aOrderNumber, null, null, null, null, null, false, null);
         }
 
-        private static void AssertError(CLMessages aMessages, string aText)
+        internal static void AssertError(CLMessages aMessages, string aText)
         {
             CLMessage lMessage = Assert.Single(aMessages);
             Assert.Equal(CLMessage.MessageTypes.ERROR, lMessage.MessageType);

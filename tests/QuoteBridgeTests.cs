@@ -1,6 +1,5 @@
 using System;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
-using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Messages;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Objects;
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
@@ -82,8 +81,8 @@ namespace Dallatia.Electrical.Tests
             Assert.Empty(_Bridge.Lock(lUID, "A1").Messages);
             CLQuoteResponse lRefused = _Bridge.Lock(lUID, "A2");
             Assert.Null(lRefused.Quote);
-            AssertError(lRefused.Messages, "Quote " + lUID + " is locked by A1");
-            AssertError(_Bridge.UnLock(lUID, "A2").Messages, "Quote " + lUID + " is locked by A1");
+            OrderBridgeTests.AssertError(lRefused.Messages, "Quote " + lUID + " is locked by A1");
+            OrderBridgeTests.AssertError(_Bridge.UnLock(lUID, "A2").Messages, "Quote " + lUID + " is locked by A1");
 
             Assert.Empty(_Bridge.UnLock(lUID, "A1").Messages);
             Assert.Equal(lUID, _Bridge.Lock(lUID, "A2").Quote.UID);
@@ -100,14 +99,7 @@ namespace Dallatia.Electrical.Tests
 
             CLQuoteResponse lUnknown = _Bridge.Get("no-such-quote");
             Assert.Null(lUnknown.Quote);
-            AssertError(lUnknown.Messages, "Unknown quote no-such-quote");
-        }
-
-        private static void AssertError(CLMessages aMessages, string aText)
-        {
-            CLMessage lMessage = Assert.Single(aMessages);
-            Assert.Equal(CLMessage.MessageTypes.ERROR, lMessage.MessageType);
-            Assert.Equal(aText, lMessage.Text);
+            OrderBridgeTests.AssertError(lUnknown.Messages, "Unknown quote no-such-quote");
         }
     }
 }
