@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated
+{
+    [XmlType(Namespace = "http://services.cl.dallatia.com")]
+    public partial class ProjectRequestBean
+    {
+        public ProjectBean project;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+
+namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated
+{
+    [XmlType(Namespace = "http://services.cl.dallatia.com")]
+    public partial class ProjectResponseBean
+    {
+        public ProjectBean project;
+        public Message[] messages;
+    }
+}
