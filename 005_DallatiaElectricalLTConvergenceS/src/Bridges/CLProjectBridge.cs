@@ -1,11 +1,11 @@
 using System;
 
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
-using Dallatia.Electrical.LT.Convergence.ServiceBridge.Maps.Project;
-using Dallatia.Electrical.LT.Convergence.ServiceBridge.Maps.Common;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Project;
+using Dallatia.Electrical.Lighting.FlashPro.ServiceBridge.Maps.Common;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Services;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
-using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Project;
+using Dallatia.Electrical.Lighting.FlashPro.Objects.Project;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Objects;
 
 namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace Dallatia.Electrical.Lighting.FlashPro.Objects.Project
+{
+    [Serializable]
+    public class CLProjectSummaries : List<CLProjectSummary>
+    {
+    }
+}
