@@ -73,8 +73,8 @@ namespace BackEnd
         /// The stored beans that every criterion given matches: a text criterion equals the bean's
         /// field of the same name (projectName, by which the bridges send a project number, matches
         /// the project name or the project number), createStartDate and createEndDate bound
-        /// creationDate. Empty texts, unset dates and criteria that name no field of the bean are
-        /// ignored.
+        /// creationDate, bidStartDate and bidEndDate bidDate where the bean has one. Empty texts,
+        /// unset dates and criteria that name no field of the bean are ignored.
         /// </summary>
         public TBean[] Search(object aCriteria)
         {
@@ -86,10 +86,10 @@ namespace BackEnd
 
         private static bool Matches(TBean aBean, string aCriterion, object aValue)
         {
-            DateTime lCreated = (DateTime)typeof(TBean).GetField("creationDate").GetValue(aBean);
+            DateTime? lDate = (DateTime?)typeof(TBean).GetField(aCriterion.StartsWith("bid") ? "bidDate" : "creationDate")?.GetValue(aBean);
             if (aValue == null || aValue.Equals("") || aValue.Equals(default(DateTime))) return true;
-            if (aCriterion == "createStartDate") return lCreated >= (DateTime)aValue;
-            if (aCriterion == "createEndDate") return lCreated <= (DateTime)aValue;
+            if (aCriterion == "createStartDate" || aCriterion == "bidStartDate") return !(lDate < (DateTime)aValue);
+            if (aCriterion == "createEndDate" || aCriterion == "bidEndDate") return !(lDate > (DateTime)aValue);
             if (!(aValue is string) || typeof(TBean).GetField(aCriterion) == null) return true;
             return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
         }
