@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using System.Web.Services.Protocols;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
-using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Messages;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.SAP;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Objects;
@@ -16,6 +11,7 @@ using Dallatia.Electrical.Lighting.FlashPro.Objects.Common;
 using Dallatia.Electrical.Lighting.FlashPro.Objects.Order;
 using Microsoft.Web.Services3;
 using Xunit;
+using static Dallatia.Electrical.Tests.BridgeTestHelper;
 
 namespace Dallatia.Electrical.Tests
 {
@@ -53,13 +49,6 @@ namespace Dallatia.Electrical.Tests
         private static CLOrderSummaryResponse Search(CLOrderBridge aBridge, string aOrderNumber, DateTime aCreateStartDate = default(DateTime), DateTime aCreateEndDate = default(DateTime))
         {
             return aBridge.Search(null, null, null, null, aCreateStartDate, aCreateEndDate, null, null, null, null, aOrderNumber, null, null, null, null, null, false, null);
-        }
-
-        private static void AssertError(CLMessages aMessages, string aText)
-        {
-            CLMessage lMessage = Assert.Single(aMessages);
-            Assert.Equal(CLMessage.MessageTypes.ERROR, lMessage.MessageType);
-            Assert.Equal(aText, lMessage.Text);
         }
 
         [Fact]
@@ -155,7 +144,7 @@ namespace Dallatia.Electrical.Tests
             Assert.True(_Bridge.TimeoutRetry > 0);
 
             ResponseProcessingException lException = null;
-            Assert.Equal(1 + _Bridge.TimeoutRetry, Connections(null, x => lException = Assert.Throws<ResponseProcessingException>(() => Calls[aCall](x))));
+            Assert.Equal(1 + _Bridge.TimeoutRetry, Connections(null, () => lException = Assert.Throws<ResponseProcessingException>(() => Calls[aCall](new CLOrderBridge(_User)))));
             Assert.Equal(WebExceptionStatus.Timeout, Assert.IsType<WebException>(lException.InnerException).Status);
         }
 
@@ -166,61 +155,7 @@ namespace Dallatia.Electrical.Tests
             + "<faultcode>soap:Server</faultcode><faultstring>Order service failed</faultstring><detail /></soap:Fault></soap:Body></soap:Envelope>", typeof(SoapException))]
         public void AnyOtherFailureIsRethrownAtOnce(string aAnswer, Type aException)
         {
-            Assert.Equal(1, Connections(aAnswer, x => Assert.Throws(aException, () => x.Lock("U1", "A1"))));
-        }
-
-        /// <summary>
-        /// Runs the check with an order bridge pointed at a loopback listener and a call timeout of
-        /// 300 ms, and answers how many connections the bridge made. The listener reads each
-        /// request; it never answers when aAnswer is null, else it writes aAnswer and closes.
-        /// </summary>
-        private static int Connections(string aAnswer, Action<CLOrderBridge> aCheck)
-        {
-            TcpListener lListener = new TcpListener(IPAddress.Loopback, 0);
-            lListener.Start();
-            List<TcpClient> lClients = new List<TcpClient>();
-            Task lAccepting = Task.Run(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        TcpClient lClient = lListener.AcceptTcpClient();
-                        lock (lClients) lClients.Add(lClient);
-                        if (aAnswer == null) continue;
-                        NetworkStream lStream = lClient.GetStream();
-                        byte[] lBuffer = new byte[65536];
-                        StringBuilder lRequest = new StringBuilder();
-                        while (!lRequest.ToString().Contains("Envelope>")) lRequest.Append(Encoding.UTF8.GetString(lBuffer, 0, lStream.Read(lBuffer, 0, lBuffer.Length)));
-                        byte[] lAnswer = Encoding.UTF8.GetBytes(aAnswer);
-                        lStream.Write(lAnswer, 0, lAnswer.Length);
-                        lClient.Close();
-                    }
-                }
-                catch (Exception)
-                {
-                    // The listener was stopped.
-                }
-            });
-            string lServerName = ConfigurationManager.AppSettings["ServiceBridgeServerName"];
-            try
-            {
-                ConfigurationManager.AppSettings["ServiceBridgeServerName"] = "127.0.0.1:" + ((IPEndPoint)lListener.LocalEndpoint).Port;
-                ConfigurationManager.AppSettings["ServiceBridgeTimeout"] = "300";
-                aCheck(new CLOrderBridge(_User));
-            }
-            finally
-            {
-                ConfigurationManager.AppSettings["ServiceBridgeServerName"] = lServerName;
-                ConfigurationManager.AppSettings.Remove("ServiceBridgeTimeout");
-                lListener.Stop();
-                lAccepting.Wait();
-            }
-            lock (lClients)
-            {
-                lClients.ForEach(x => x.Close());
-                return lClients.Count;
-            }
+            Assert.Equal(1, Connections(aAnswer, () => Assert.Throws(aException, () => new CLOrderBridge(_User).Lock("U1", "A1"))));
         }
     }
 }
