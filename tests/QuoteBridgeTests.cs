@@ -81,8 +81,8 @@ namespace Dallatia.Electrical.Tests
             Assert.Empty(_Bridge.Lock(lUID, "A1").Messages);
             CLQuoteResponse lRefused = _Bridge.Lock(lUID, "A2");
             Assert.Null(lRefused.Quote);
-            OrderBridgeTests.AssertError(lRefused.Messages, "Quote " + lUID + " is locked by A1");
-            OrderBridgeTests.AssertError(_Bridge.UnLock(lUID, "A2").Messages, "Quote " + lUID + " is locked by A1");
+            BridgeTestHelper.AssertError(lRefused.Messages, "Quote " + lUID + " is locked by A1");
+            BridgeTestHelper.AssertError(_Bridge.UnLock(lUID, "A2").Messages, "Quote " + lUID + " is locked by A1");
 
             Assert.Empty(_Bridge.UnLock(lUID, "A1").Messages);
             Assert.Equal(lUID, _Bridge.Lock(lUID, "A2").Quote.UID);
@@ -99,7 +99,7 @@ namespace Dallatia.Electrical.Tests
 
             CLQuoteResponse lUnknown = _Bridge.Get("no-such-quote");
             Assert.Null(lUnknown.Quote);
-            OrderBridgeTests.AssertError(lUnknown.Messages, "Unknown quote no-such-quote");
+            BridgeTestHelper.AssertError(lUnknown.Messages, "Unknown quote no-such-quote");
         }
     }
 }

@@ -74,8 +74,8 @@ namespace BackEnd
         /// field of the same name (projectName, by which the bridges send a project number, matches
         /// the project name or the project number; a status criterion such as quoteStatus, the
         /// status code field such as quoteStatusCode), createStartDate and createEndDate bound
-        /// creationDate. Empty texts, unset dates and criteria that name no field of the bean are
-        /// ignored.
+        /// creationDate, bidStartDate and bidEndDate bidDate where the bean has one. Empty texts,
+        /// unset dates and criteria that name no field of the bean are ignored.
         /// </summary>
         public TBean[] Search(object aCriteria)
         {
@@ -87,10 +87,10 @@ namespace BackEnd
 
         private static bool Matches(TBean aBean, string aCriterion, object aValue)
         {
-            DateTime lCreated = (DateTime)typeof(TBean).GetField("creationDate").GetValue(aBean);
+            DateTime? lDate = (DateTime?)typeof(TBean).GetField(aCriterion.StartsWith("bid") ? "bidDate" : "creationDate")?.GetValue(aBean);
             if (aValue == null || aValue.Equals("") || aValue.Equals(default(DateTime))) return true;
-            if (aCriterion == "createStartDate") return lCreated >= (DateTime)aValue;
-            if (aCriterion == "createEndDate") return lCreated <= (DateTime)aValue;
+            if (aCriterion == "createStartDate" || aCriterion == "bidStartDate") return !(lDate < (DateTime)aValue);
+            if (aCriterion == "createEndDate" || aCriterion == "bidEndDate") return !(lDate > (DateTime)aValue);
             if (aCriterion.EndsWith("Status") && typeof(TBean).GetField(aCriterion) == null) aCriterion += "Code";
             if (!(aValue is string) || typeof(TBean).GetField(aCriterion) == null) return true;
             return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
