@@ -1,8 +1,5 @@
 using System;
-using System.Configuration;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Dallatia.Electrical.LT.Convergence.Objects.ObjectClasses.Common;
@@ -53,25 +50,8 @@ namespace Dallatia.Electrical.Tests
         [Fact]
         public void RetriesAPriceAndAvailabilityCallThatTimesOutTimeoutRetryTimesThenThrows()
         {
-            // A listener that accepts and never answers.
-            TcpListener lSilent = new TcpListener(IPAddress.Loopback, 0);
-            lSilent.Start();
-            int lCalls = 0;
-            Task.Run(() => { while (true) { lSilent.AcceptTcpClient(); Interlocked.Increment(ref lCalls); } });
-            try
-            {
-                ConfigurationManager.AppSettings["ServiceBridgeServerName"] = "127.0.0.1:" + ((IPEndPoint)lSilent.LocalEndpoint).Port;
-                ConfigurationManager.AppSettings["ServiceBridgeTimeout"] = "300";
-
-                Assert.Throws<Microsoft.Web.Services3.ResponseProcessingException>(() => GetPriceAndAvailability("LT-100"));
-                Assert.Equal(3, lCalls);
-            }
-            finally
-            {
-                ConfigurationManager.AppSettings["ServiceBridgeServerName"] = _BackEnd.ServerName;
-                ConfigurationManager.AppSettings.Remove("ServiceBridgeTimeout");
-                lSilent.Stop();
-            }
+            Assert.Equal(3, BridgeTestHelper.Connections(null, () =>
+                Assert.Throws<Microsoft.Web.Services3.ResponseProcessingException>(() => GetPriceAndAvailability("LT-100"))));
         }
 
         private ConfigPricingServiceSoapBinding Binding()
