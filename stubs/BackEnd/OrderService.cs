@@ -9,10 +9,15 @@ namespace BackEnd
 {
     [WebService(Namespace = "http://services.cl.dallatia.com")]
     [SoapDocumentService(RoutingStyle = SoapServiceRoutingStyle.RequestElement)]
-    public class OrderService : WebService
+    public class OrderService : SalesInstrumentService<OrderBean, OrderResponseBean>
     {
         private static readonly SalesInstruments<OrderBean, OrderResponseBean> Orders =
             new SalesInstruments<OrderBean, OrderResponseBean>("Order", (x, m) => new OrderResponseBean() { order = x, messages = m });
+
+        protected override SalesInstruments<OrderBean, OrderResponseBean> Instruments
+        {
+            get { return Orders; }
+        }
 
         [WebMethod, SoapDocumentMethod("")]
         public OrderResponseBean save(OrderRequestBean aRequest)
@@ -30,30 +35,6 @@ namespace BackEnd
         public OrderResponseBean getOrderDetail(SalesInstrumentRequestBean aRequest)
         {
             return Orders.Get(aRequest.UID);
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public OrderResponseBean requestReview(SalesInstrumentRequestBean aRequest)
-        {
-            return Orders.Step(aRequest, "REVIEW_REQUESTED");
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public OrderResponseBean returnToAgent(SalesInstrumentRequestBean aRequest)
-        {
-            return Orders.Step(aRequest, "RETURNED_TO_AGENT");
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public OrderResponseBean @lock(SalesInstrumentRequestBean aRequest)
-        {
-            return Orders.Lock(aRequest);
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public OrderResponseBean unLock(SalesInstrumentRequestBean aRequest)
-        {
-            return Orders.UnLock(aRequest);
         }
 
         [WebMethod, SoapDocumentMethod("")]

@@ -9,10 +9,15 @@ namespace BackEnd
 {
     [WebService(Namespace = "http://services.cl.dallatia.com")]
     [SoapDocumentService(RoutingStyle = SoapServiceRoutingStyle.RequestElement)]
-    public class ProjectService : WebService
+    public class ProjectService : SalesInstrumentService<ProjectBean, ProjectResponseBean>
     {
         private static readonly SalesInstruments<ProjectBean, ProjectResponseBean> Projects =
             new SalesInstruments<ProjectBean, ProjectResponseBean>("Project", (x, m) => new ProjectResponseBean() { project = x, messages = m });
+
+        protected override SalesInstruments<ProjectBean, ProjectResponseBean> Instruments
+        {
+            get { return Projects; }
+        }
 
         [WebMethod, SoapDocumentMethod("")]
         public ProjectResponseBean save(ProjectRequestBean aRequest)
@@ -24,30 +29,6 @@ namespace BackEnd
         public ProjectResponseBean getProjectDetail(SalesInstrumentRequestBean aRequest)
         {
             return Projects.Get(aRequest.UID);
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public ProjectResponseBean requestReview(SalesInstrumentRequestBean aRequest)
-        {
-            return Projects.Step(aRequest, "REVIEW_REQUESTED");
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public ProjectResponseBean returnToAgent(SalesInstrumentRequestBean aRequest)
-        {
-            return Projects.Step(aRequest, "RETURNED_TO_AGENT");
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public ProjectResponseBean @lock(SalesInstrumentRequestBean aRequest)
-        {
-            return Projects.Lock(aRequest);
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public ProjectResponseBean unLock(SalesInstrumentRequestBean aRequest)
-        {
-            return Projects.UnLock(aRequest);
         }
 
         [WebMethod, SoapDocumentMethod("")]

@@ -9,10 +9,15 @@ namespace BackEnd
 {
     [WebService(Namespace = "http://services.cl.dallatia.com")]
     [SoapDocumentService(RoutingStyle = SoapServiceRoutingStyle.RequestElement)]
-    public class QuoteService : WebService
+    public class QuoteService : SalesInstrumentService<QuoteBean, QuoteResponseBean>
     {
         private static readonly SalesInstruments<QuoteBean, QuoteResponseBean> Quotes =
             new SalesInstruments<QuoteBean, QuoteResponseBean>("Quote", (x, m) => new QuoteResponseBean() { quote = x, messages = m });
+
+        protected override SalesInstruments<QuoteBean, QuoteResponseBean> Instruments
+        {
+            get { return Quotes; }
+        }
 
         [WebMethod, SoapDocumentMethod("")]
         public QuoteResponseBean save(QuoteRequestBean aRequest)
@@ -24,30 +29,6 @@ namespace BackEnd
         public QuoteResponseBean getQuoteDetail(SalesInstrumentRequestBean aRequest)
         {
             return Quotes.Get(aRequest.UID);
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public QuoteResponseBean requestReview(SalesInstrumentRequestBean aRequest)
-        {
-            return Quotes.Step(aRequest, "REVIEW_REQUESTED");
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public QuoteResponseBean returnToAgent(SalesInstrumentRequestBean aRequest)
-        {
-            return Quotes.Step(aRequest, "RETURNED_TO_AGENT");
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public QuoteResponseBean @lock(SalesInstrumentRequestBean aRequest)
-        {
-            return Quotes.Lock(aRequest);
-        }
-
-        [WebMethod, SoapDocumentMethod("")]
-        public QuoteResponseBean unLock(SalesInstrumentRequestBean aRequest)
-        {
-            return Quotes.UnLock(aRequest);
         }
 
         [WebMethod, SoapDocumentMethod("")]
