@@ -15,21 +15,18 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Objects
         /// </summary>
         public FlashProKey FindKey(string aPath)
         {
-            FlashProKey _key = null;
-            FlashProKeys _level = this;
-            foreach (string _name in aPath.Split('\\'))
-            {
-                _key = _level.Find(k => string.Equals(k.Name, _name, StringComparison.OrdinalIgnoreCase));
-                if (_key == null) return null;
-                _level = _key.FlashProKeys;
-            }
-            return _key;
+            return Walk(aPath, false);
         }
 
         /// <summary>
         /// Creates every missing level of the path and returns the last key.
         /// </summary>
         public FlashProKey AddKey(string aPath)
+        {
+            return Walk(aPath, true);
+        }
+
+        private FlashProKey Walk(string aPath, bool aCreate)
         {
             FlashProKey _key = null;
             FlashProKeys _level = this;
@@ -38,6 +35,7 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Objects
                 _key = _level.Find(k => string.Equals(k.Name, _name, StringComparison.OrdinalIgnoreCase));
                 if (_key == null)
                 {
+                    if (!aCreate) return null;
                     _key = new FlashProKey() { Name = _name };
                     _level.Add(_key);
                 }
