@@ -27,12 +27,12 @@ namespace Dallatia.Electrical.Tests
         /// Saves a quote with a new quote number and the given status code; a quote holds a
         /// project, which its mapper needs.
         /// </summary>
-        private CLQuote Saved(string aQuoteStatusCode = null)
+        private CLQuote Saved(string aStatusCode = null)
         {
             CLQuoteResponse lSaved = _Bridge.Save(new CLQuote()
             {
                 QuoteNumber = "Q-" + Guid.NewGuid().ToString("N"),
-                QuoteStatusCode = aQuoteStatusCode,
+                StatusCode = aStatusCode,
                 CreationDate = new DateTime(2020, 5, 1),
                 Project = new CLProject() { ProjectNumber = "P-100" },
                 Contractor = new CLCustomer() { UID = "C-7", Name = "Contractor Seven" }

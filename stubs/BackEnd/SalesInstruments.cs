@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Dallatia.Electrical.LT.Convergence.ServiceBridge.Generated;
 
 namespace BackEnd
@@ -72,10 +73,14 @@ namespace BackEnd
         /// <summary>
         /// The stored beans that every criterion given matches: a text criterion equals the bean's
         /// field of the same name (projectName, by which the bridges send a project number, matches
-        /// the project name or the project number; a status criterion such as quoteStatus, the
-        /// status code field such as quoteStatusCode), createStartDate and createEndDate bound
+        /// the project name or the project number; the instrument's own status, such as quoteStatus,
+        /// the statusCode that saves and steps set; another status criterion such as
+        /// specificationStatus, the status code field such as specificationStatusCode;
+        /// orderSourceCode, orderSource; distributorUID and contractorUID, the UID of the customer
+        /// held in distributor and contractor), createStartDate and createEndDate bound
         /// creationDate, bidStartDate and bidEndDate bidDate where the bean has one. Empty texts,
-        /// unset dates and criteria that name no field of the bean are ignored.
+        /// unset dates and criteria that nothing saved carries (no field of the bean, or a member
+        /// with no UID, such as agent) are ignored.
         /// </summary>
         public TBean[] Search(object aCriteria)
         {
@@ -85,12 +90,16 @@ namespace BackEnd
             }
         }
 
-        private static bool Matches(TBean aBean, string aCriterion, object aValue)
+        private bool Matches(TBean aBean, string aCriterion, object aValue)
         {
             DateTime? lDate = (DateTime?)typeof(TBean).GetField(aCriterion.StartsWith("bid") ? "bidDate" : "creationDate")?.GetValue(aBean);
             if (aValue == null || aValue.Equals("") || aValue.Equals(default(DateTime))) return true;
             if (aCriterion == "createStartDate" || aCriterion == "bidStartDate") return !(lDate < (DateTime)aValue);
             if (aCriterion == "createEndDate" || aCriterion == "bidEndDate") return !(lDate > (DateTime)aValue);
+            FieldInfo lMember = aCriterion.EndsWith("UID") ? typeof(TBean).GetField(aCriterion.Remove(aCriterion.Length - 3)) : null;
+            if (lMember != null && lMember.FieldType == typeof(CustomerBean)) return (lMember.GetValue(aBean) as CustomerBean)?.UID == (string)aValue;
+            if (aCriterion == _Kind.ToLower() + "Status") aCriterion = "statusCode";
+            if (aCriterion == "orderSourceCode") aCriterion = "orderSource";
             if (aCriterion.EndsWith("Status") && typeof(TBean).GetField(aCriterion) == null) aCriterion += "Code";
             if (!(aValue is string) || typeof(TBean).GetField(aCriterion) == null) return true;
             return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
