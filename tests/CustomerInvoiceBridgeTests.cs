@@ -44,7 +44,7 @@ namespace Dallatia.Electrical.Tests
             Assert.Equal(new[] { "C2" }, UIDs(CustomerBridge().SearchByName("lighting", "south", "A1")));
             Assert.Empty(UIDs(CustomerBridge().SearchByName("no such customer", "A1")));
 
-            CLCustomer lCustomer = CustomerBridge().SearchByAccountNumber("100003", "A1").Customers.Single();
+            CLCustomer lCustomer = CustomerBridge().SearchByAccountNumber("100003", "A3").Customers.Single();
             Assert.Equal(new[] { "C3", "Valley Test Customer", "100003" }, new[] { lCustomer.UID, lCustomer.Name, lCustomer.AccountNumber });
         }
 

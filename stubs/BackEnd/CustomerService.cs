@@ -15,7 +15,8 @@ namespace BackEnd
     {
         /// <summary>
         /// Every criterion given must match: name (in the name or keyword) and keyword as
-        /// substrings ignoring case, the account number exactly.
+        /// substrings ignoring case, the account number exactly, the agent among the customer's
+        /// agents.
         /// </summary>
         [WebMethod, SoapDocumentMethod("")]
         public CustomerResponseBean search(CustomerRequestBean aRequest)
@@ -25,7 +26,8 @@ namespace BackEnd
                 customers = Store.Data.Elements("Customer")
                     .Where(x => (string.IsNullOrEmpty(aRequest.name) || Like(x, "name", aRequest.name) || Like(x, "keyword", aRequest.name))
                         && (string.IsNullOrEmpty(aRequest.keyword) || Like(x, "keyword", aRequest.keyword))
-                        && (string.IsNullOrEmpty(aRequest.accountNumber) || Store.Text(x, "accountNumber") == aRequest.accountNumber))
+                        && (string.IsNullOrEmpty(aRequest.accountNumber) || Store.Text(x, "accountNumber") == aRequest.accountNumber)
+                        && (string.IsNullOrEmpty(aRequest.agentUID) || x.Elements("Agent").Any(a => Store.Text(a, "UID") == aRequest.agentUID)))
                     .Select(ToBean).ToArray(),
                 messages = new Message[0]
             };
