@@ -75,12 +75,16 @@ namespace BackEnd
         /// field of the same name (projectName, by which the bridges send a project number, matches
         /// the project name or the project number; the instrument's own status, such as quoteStatus,
         /// the statusCode that saves and steps set; another status criterion such as
-        /// specificationStatus, the status code field such as specificationStatusCode;
-        /// orderSourceCode, orderSource; distributorUID and contractorUID, the UID of the customer
-        /// held in distributor and contractor), createStartDate and createEndDate bound
-        /// creationDate, bidStartDate and bidEndDate bidDate where the bean has one. Empty texts,
-        /// unset dates and criteria that nothing saved carries (no field of the bean, or a member
-        /// with no UID, such as agent) are ignored.
+        /// specificationStatus, the status code field such as specificationStatusCode; city, state
+        /// and country, projectCity, projectStateCode and projectCountry; customerPONumber,
+        /// PONumber; orderSourceCode, orderSource; distributorUID and contractorUID, the UID of the
+        /// customer held in distributor and contractor), createStartDate and createEndDate bound
+        /// creationDate, bidStartDate and bidEndDate bidDate where the bean has one. A bean that
+        /// holds its project (a quote) matches the project name, location and bid criteria by that
+        /// project, and matches none given when it has no project. Empty texts, unset dates and
+        /// criteria that nothing saved carries (no field of the bean, such as the order's customer
+        /// and the quote's specifying influence, or a member with no UID, such as agent and
+        /// manufacturer) are ignored.
         /// </summary>
         public TBean[] Search(object aCriteria)
         {
@@ -90,18 +94,28 @@ namespace BackEnd
             }
         }
 
-        private bool Matches(TBean aBean, string aCriterion, object aValue)
+        private static readonly Dictionary<string, string> Fields = new Dictionary<string, string>()
         {
-            DateTime? lDate = (DateTime?)typeof(TBean).GetField(aCriterion.StartsWith("bid") ? "bidDate" : "creationDate")?.GetValue(aBean);
+            { "city", "projectCity" }, { "state", "projectStateCode" }, { "country", "projectCountry" },
+            { "customerPONumber", "PONumber" }, { "orderSourceCode", "orderSource" }
+        };
+
+        private bool Matches(object aBean, string aCriterion, object aValue)
+        {
             if (aValue == null || aValue.Equals("") || aValue.Equals(default(DateTime))) return true;
+            if (aBean == null) return false;
+            Type lType = aBean.GetType();
+            if (Fields.ContainsKey(aCriterion)) aCriterion = Fields[aCriterion];
+            if (lType.GetField("project") != null && (aCriterion.StartsWith("project") || aCriterion.StartsWith("bid")))
+                return Matches(lType.GetField("project").GetValue(aBean), aCriterion, aValue);
+            DateTime? lDate = (DateTime?)lType.GetField(aCriterion.StartsWith("bid") ? "bidDate" : "creationDate")?.GetValue(aBean);
             if (aCriterion == "createStartDate" || aCriterion == "bidStartDate") return !(lDate < (DateTime)aValue);
             if (aCriterion == "createEndDate" || aCriterion == "bidEndDate") return !(lDate > (DateTime)aValue);
-            FieldInfo lMember = aCriterion.EndsWith("UID") ? typeof(TBean).GetField(aCriterion.Remove(aCriterion.Length - 3)) : null;
+            FieldInfo lMember = aCriterion.EndsWith("UID") ? lType.GetField(aCriterion.Remove(aCriterion.Length - 3)) : null;
             if (lMember != null && lMember.FieldType == typeof(CustomerBean)) return (lMember.GetValue(aBean) as CustomerBean)?.UID == (string)aValue;
             if (aCriterion == _Kind.ToLower() + "Status") aCriterion = "statusCode";
-            if (aCriterion == "orderSourceCode") aCriterion = "orderSource";
-            if (aCriterion.EndsWith("Status") && typeof(TBean).GetField(aCriterion) == null) aCriterion += "Code";
-            if (!(aValue is string) || typeof(TBean).GetField(aCriterion) == null) return true;
+            if (aCriterion.EndsWith("Status") && lType.GetField(aCriterion) == null) aCriterion += "Code";
+            if (!(aValue is string) || lType.GetField(aCriterion) == null) return true;
             return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
         }
 
@@ -136,9 +150,9 @@ namespace BackEnd
             return null;
         }
 
-        private static string Text(TBean aBean, string aField)
+        private static string Text(object aBean, string aField)
         {
-            return typeof(TBean).GetField(aField).GetValue(aBean) as string;
+            return aBean.GetType().GetField(aField).GetValue(aBean) as string;
         }
 
         private static void Set(TBean aBean, string aField, string aValue)
