@@ -106,8 +106,8 @@ namespace BackEnd
             if (aBean == null) return false;
             Type lType = aBean.GetType();
             if (Fields.ContainsKey(aCriterion)) aCriterion = Fields[aCriterion];
-            if (lType.GetField("project") != null && (aCriterion.StartsWith("project") || aCriterion.StartsWith("bid")))
-                return Matches(lType.GetField("project").GetValue(aBean), aCriterion, aValue);
+            FieldInfo lProject = lType.GetField("project");
+            if (lProject != null && (aCriterion.StartsWith("project") || aCriterion.StartsWith("bid"))) return Matches(lProject.GetValue(aBean), aCriterion, aValue);
             DateTime? lDate = (DateTime?)lType.GetField(aCriterion.StartsWith("bid") ? "bidDate" : "creationDate")?.GetValue(aBean);
             if (aCriterion == "createStartDate" || aCriterion == "bidStartDate") return !(lDate < (DateTime)aValue);
             if (aCriterion == "createEndDate" || aCriterion == "bidEndDate") return !(lDate > (DateTime)aValue);
