@@ -72,7 +72,13 @@ namespace Dallatia.Electrical.Tests
         [Fact]
         public void LoadConfigurationFile_FirstRun_CopiesDefaultAndWritesPaths()
         {
-            FlashProKeys lKeys = HelperMethods.LoadConfigurationFile();
+            FlashProKeys lKeys;
+            // The shared default is only read, so a reader holding it open (or a user it is
+            // read-only to) does not stop the first run.
+            using (new FileStream(_Folders.Common + @"\FlashProDefaultSettings.xml", FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                lKeys = HelperMethods.LoadConfigurationFile();
+            }
 
             Assert.True(File.Exists(UserFile));
             Assert.True(Directory.Exists(_Folders.User + @"\lib\data\catnums"));

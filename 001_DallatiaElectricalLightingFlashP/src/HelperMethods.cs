@@ -192,7 +192,7 @@ namespace Dallatia.Electrical.Lighting.FlashPro.Configuration.Logic
                 {
                     FlashProKeys configFile = new FlashProKeys();
 
-                    using (FileStream stream = new FileStream(configurationFilePath, FileMode.Open))
+                    using (FileStream stream = new FileStream(configurationFilePath, FileMode.Open, FileAccess.Read))
                     {
                         using (StreamReader sr = new StreamReader(stream))
                         {
