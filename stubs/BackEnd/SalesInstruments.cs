@@ -72,9 +72,9 @@ namespace BackEnd
 
         /// <summary>
         /// The stored beans that every criterion given matches: a text criterion equals the bean's
-        /// field of the same name (projectName, by which the bridges send a project number, matches
-        /// the project name or the project number; the instrument's own status, such as quoteStatus,
-        /// the statusCode that saves and steps set; another status criterion such as
+        /// field of the same name (an order's projectName, by which the order bridge sends a project
+        /// number, matches the project name or the project number; the instrument's own status, such
+        /// as quoteStatus, the statusCode that saves and steps set; another status criterion such as
         /// specificationStatus, the status code field such as specificationStatusCode; city, state
         /// and country, projectCity, projectStateCode and projectCountry; customerPONumber,
         /// PONumber; orderSourceCode, orderSource; distributorUID and contractorUID, the UID of the
@@ -116,7 +116,7 @@ namespace BackEnd
             if (aCriterion == _Kind.ToLower() + "Status") aCriterion = "statusCode";
             if (aCriterion.EndsWith("Status") && lType.GetField(aCriterion) == null) aCriterion += "Code";
             if (!(aValue is string) || lType.GetField(aCriterion) == null) return true;
-            return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && Text(aBean, "projectNumber") == (string)aValue);
+            return Text(aBean, aCriterion) == (string)aValue || (aCriterion == "projectName" && _Kind == "Order" && Text(aBean, "projectNumber") == (string)aValue);
         }
 
         /// <summary>

@@ -77,7 +77,6 @@ namespace Dallatia.Electrical.LT.Convergence.ServiceBridge.Bridges
                         country = aCountry,
                         createEndDate = aCreateEndDate,
                         createStartDate = aCreateStartDate,
-                        projectName = aProjectNumber,
                         projectNumber = aProjectNumber,
                         projectStatus = aProjectStatus,
                         quoteNumber = aQuoteNumber,
