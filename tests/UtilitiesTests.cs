@@ -75,10 +75,10 @@ namespace Dallatia.Electrical.Tests
         }
 
         [Fact]
-        public void RegUtil_MissingKeyGivesEmpty_MissingValueGivesNullOrDefault()
+        public void RegUtil_MissingKeyGivesEmptyOrDefault_MissingValueGivesNullOrDefault()
         {
             Assert.Equal("", CLRegUtil.GetRegistryValue(CLRegUtil.RegLevel.CurrentUser, _Key, "Name"));
-            Assert.Equal("", CLRegUtil.GetRegistryValue(CLRegUtil.RegLevel.CurrentUser, _Key, "Name", "default"));
+            Assert.Equal("default", CLRegUtil.GetRegistryValue(CLRegUtil.RegLevel.CurrentUser, _Key, "Name", "default"));
             Assert.Throws<NullReferenceException>(() => CLRegUtil.SetRegistryStringValue(CLRegUtil.RegLevel.CurrentUser, _Key, "Name", "value"));
 
             Registry.CurrentUser.CreateSubKey(_Key).Close();

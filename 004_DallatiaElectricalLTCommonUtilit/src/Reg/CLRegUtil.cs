@@ -62,7 +62,10 @@ namespace Dallatia.Electrical.LT.Common.Utilities.Reg
                     // A key without the named value gives null, because GetValue returns null and
                     // the cast passes it through. A value stored as a non-string type makes the
                     // cast throw.
-                    tRegistryKeyValue = (string)tRegistryKey.GetValue(aName);
+                    using (tRegistryKey)
+                    {
+                        tRegistryKeyValue = (string)tRegistryKey.GetValue(aName);
+                    }
                 }
                 else
                 {
@@ -127,13 +130,16 @@ namespace Dallatia.Electrical.LT.Common.Utilities.Reg
                 string tRegistryKeyValue;
                 if (tRegistryKey != null)
                 {
-                    // aDefaultValue is returned only when the key exists and the value does not. A
-                    // missing key still yields "", not the default.
-                    tRegistryKeyValue = (string)tRegistryKey.GetValue(aName,aDefaultValue);
+                    // aDefaultValue is returned when the value does not exist, and below when the
+                    // key does not.
+                    using (tRegistryKey)
+                    {
+                        tRegistryKeyValue = (string)tRegistryKey.GetValue(aName,aDefaultValue);
+                    }
                 }
                 else
                 {
-                    tRegistryKeyValue = "";
+                    tRegistryKeyValue = aDefaultValue;
                 }
                 return (tRegistryKeyValue);
             }
@@ -190,7 +196,10 @@ namespace Dallatia.Electrical.LT.Common.Utilities.Reg
                 // The key must already exist, as it is not created here. A missing key or unknown
                 // level leaves tRegistryKey null, so this call fails and the exception is logged
                 // and rethrown. A null aValue also throws.
-                tRegistryKey.SetValue(aName, aValue);
+                using (tRegistryKey)
+                {
+                    tRegistryKey.SetValue(aName, aValue);
+                }
             }
             catch (Exception tException)
             {
