@@ -104,10 +104,9 @@ namespace Dallatia.Electrical.LT.Common.Utilities.IO
             {
                 if (log.IsInfoEnabled)
                     log.Info("Method Start");
-                // A bare file name has an empty directory part, which Directory.Exists reports as
-                // missing, so such a name ends in an exception whether or not aCreateDirectory is
-                // set.
-                if (!Directory.Exists(Path.GetDirectoryName(aFileName)))
+                // A bare file name has an empty directory part and is written to the current
+                // directory.
+                if (Path.GetDirectoryName(aFileName) != "" && !Directory.Exists(Path.GetDirectoryName(aFileName)))
                 {
                     if (aCreateDirectory)
                     {
