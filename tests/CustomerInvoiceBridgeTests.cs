@@ -11,7 +11,7 @@ using Xunit;
 namespace Dallatia.Electrical.Tests
 {
     /// <summary>
-    /// Jobs 18 and 19: the customer and invoice bridges against the stand-in back end, whose
+    /// The customer and invoice bridges against the stand-in back end, whose
     /// customers and invoices are in stubs/BackEnd/BackEndData.xml.
     /// </summary>
     [Collection("BackEnd")]

@@ -16,7 +16,7 @@ using static Dallatia.Electrical.Tests.BridgeTestHelper;
 namespace Dallatia.Electrical.Tests
 {
     /// <summary>
-    /// Job 14: the order bridge against the stand-in back end, which keeps the saved orders in
+    /// The order bridge against the stand-in back end, which keeps the saved orders in
     /// memory; and its timeout-retry rule against a loopback listener.
     /// </summary>
     [Collection("BackEnd")]

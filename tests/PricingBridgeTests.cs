@@ -13,7 +13,7 @@ using Xunit;
 namespace Dallatia.Electrical.Tests
 {
     /// <summary>
-    /// Jobs 17 and 20: price and availability, and the configuration pricing binding, against the
+    /// Price and availability, and the configuration pricing binding, against the
     /// stand-in back end, whose prices are the Price elements of stubs/BackEnd/BackEndData.xml.
     /// </summary>
     [Collection("BackEnd")]

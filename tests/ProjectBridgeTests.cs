@@ -13,7 +13,7 @@ using static Dallatia.Electrical.Tests.BridgeTestHelper;
 namespace Dallatia.Electrical.Tests
 {
     /// <summary>
-    /// Job 15: the project bridge against the stand-in back end, which keeps the saved projects in
+    /// The project bridge against the stand-in back end, which keeps the saved projects in
     /// memory; and its timeout rules against a loopback listener.
     /// </summary>
     [Collection("BackEnd")]

@@ -10,7 +10,7 @@ using Xunit;
 namespace Dallatia.Electrical.Tests
 {
     /// <summary>
-    /// Job 16: the quote bridge against the stand-in back end, which keeps the saved quotes in
+    /// The quote bridge against the stand-in back end, which keeps the saved quotes in
     /// memory.
     /// </summary>
     [Collection("BackEnd")]

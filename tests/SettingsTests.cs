@@ -68,7 +68,6 @@ namespace Dallatia.Electrical.Tests
             File.WriteAllText(aPath, aText);
         }
 
-        // Job 1
         [Fact]
         public void LoadConfigurationFile_FirstRun_CopiesDefaultAndWritesPaths()
         {
@@ -89,7 +88,6 @@ namespace Dallatia.Electrical.Tests
             Assert.Equal(_Folders.User + @"\lib\data\catnums\", RegistryMethods.ReadString(lKeys, lRoot + @"\AppData\Servers\FLASH", "TypeAheadDir"));
         }
 
-        // Job 2
         [Fact]
         public void CheckForUpdates_AppliesUpdateFileAndSaves()
         {
@@ -104,7 +102,6 @@ namespace Dallatia.Electrical.Tests
             Assert.Equal("fr-CA", RegistryMethods.ReadString(lSaved, @"FlashPro\Settings", "Language"));
         }
 
-        // Job 3
         [Fact]
         public void SaveConfigurationFile_WritesTreeToUserFile()
         {
@@ -118,7 +115,6 @@ namespace Dallatia.Electrical.Tests
             Assert.Equal("kept", RegistryMethods.ReadString(lSaved, "Saved", "Name"));
         }
 
-        // Job 4
         [Fact]
         public void MigrateFiles_CopiesImagesAndTopLevelXml()
         {
@@ -135,7 +131,6 @@ namespace Dallatia.Electrical.Tests
             Assert.False(File.Exists(lTo + @"\lib\readme.txt"));
         }
 
-        // Job 5
         [Fact]
         public void ReadSettings_FromDefaultFile()
         {
@@ -155,7 +150,7 @@ namespace Dallatia.Electrical.Tests
             Assert.False(RegistryMethods.ValueExists(lKeys, @"FlashPro\Settings\Layout\Rows"));
         }
 
-        // Job 6. The first write to a new key must create the key path, not path plus value name.
+        // The first write to a new key must create the key path, not path plus value name.
         [Fact]
         public void WriteSettings_ToNewKeys_ReadBack()
         {
@@ -181,7 +176,6 @@ namespace Dallatia.Electrical.Tests
             Assert.True(RegistryMethods.KeyExists(lKeys, @"W\Made\Child"));
         }
 
-        // Job 7 (001)
         [Fact]
         public void XmlUtil_SerializesAndReadsBack()
         {

@@ -21,7 +21,6 @@ namespace Dallatia.Electrical.Tests
             Registry.CurrentUser.DeleteSubKeyTree(_Key, false);
         }
 
-        // Job 7 (004)
         [Fact]
         public void XmlUtil_SerializesAndReadsBack()
         {
@@ -39,7 +38,6 @@ namespace Dallatia.Electrical.Tests
             Assert.Equal(lList, CLXMLUtil<List<string>>.DeserializeObject(Path.Combine(_Temp, "list.xml"), Encoding.UTF8));
         }
 
-        // Job 8
         [Fact]
         public void FileUtil_WritesAndReadsText()
         {
@@ -51,7 +49,6 @@ namespace Dallatia.Electrical.Tests
             Assert.Equal(new[] { "one", "two" }, CLFileUtil.ReadStrings(lFile));
         }
 
-        // Job 9
         [Fact]
         public void RegUtil_SetsAndGetsStringValue()
         {
