@@ -102,14 +102,14 @@ namespace Dallatia.Electrical.Tests
 
             ConfiguredProduct lProduct = RoundTrip(lProducts, out XElement lProductsXml).Items.Single().ConfiguredProduct;
             ConfigurationPricingResultItem lPrice = RoundTrip(lPrices, out XElement lPricesXml).Items.Single();
-            ConfigurationValidationResultItem lValid = RoundTrip(lValidation, out XElement _).Items.Single();
+            ConfigurationValidationResultItem lInvalid = RoundTrip(lValidation, out XElement _).Items.Single();
 
             Assert.Equal(new[] { "g1", "CAT-1" }, new[] { lProduct.ConfigurationGuid, lProduct.CatalogNumber });
             Assert.Single(lProductsXml.Descendants(XName.Get("ConfiguredProduct", LtNs)));
             Assert.Equal(new object[] { "g2", "k2", 99.5 }, new object[] { lPrice.ConfigurationGuid, lPrice.ClientKey, lPrice.UnitPrice });
             Assert.Single(lPricesXml.Descendants(XName.Get("ConfigurationPricingResultItem", LtNs)));
-            Assert.Equal("Invalid", lValid.Messages.Single().Text);
-            Assert.False(lValid.IsValidConfiguration);
+            Assert.Equal("Invalid", lInvalid.Messages.Single().Text);
+            Assert.False(lInvalid.IsValidConfiguration);
         }
 
         [Fact]

@@ -50,7 +50,7 @@ namespace Dallatia.Electrical.Tests
         [Fact]
         public void RetriesAPriceAndAvailabilityCallThatTimesOutTimeoutRetryTimesThenThrows()
         {
-            Assert.Equal(3, BridgeTestHelper.Connections(null, () =>
+            Assert.Equal(1 + new CLPriceAndAvailabilityBridge(_User).TimeoutRetry, BridgeTestHelper.Connections(null, () =>
                 Assert.Throws<Microsoft.Web.Services3.ResponseProcessingException>(() => GetPriceAndAvailability("LT-100"))));
         }
 
