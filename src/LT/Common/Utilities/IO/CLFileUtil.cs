@@ -120,11 +120,11 @@ namespace Dallatia.Electrical.LT.Common.Utilities.IO
 
                 // FileMode.Create replaces an existing file, cutting it to zero length first.
                 // FileShare.None keeps others from opening it until the write is done.
-                using (FileStream tInputFileStream = new FileStream(aFileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                using (FileStream tOutputFileStream = new FileStream(aFileName, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
                     // The default StreamWriter writes UTF-8 without a byte order mark. A null
                     // aData leaves an empty file.
-                    using (StreamWriter tStreamWriter = new StreamWriter(tInputFileStream))
+                    using (StreamWriter tStreamWriter = new StreamWriter(tOutputFileStream))
                     {
                         // USE THE WRITE METHOD TO WRITE THE CONTENTS TO THE FILE
                         tStreamWriter.Write(aData);
@@ -133,7 +133,7 @@ namespace Dallatia.Electrical.LT.Common.Utilities.IO
                         // CLOSE THE STREAM AND FILE
                         tStreamWriter.Close();
                     }
-                    tInputFileStream.Close();
+                    tOutputFileStream.Close();
                 }
             }
             catch (Exception tException)

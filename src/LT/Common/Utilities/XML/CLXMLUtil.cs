@@ -52,18 +52,18 @@ namespace Dallatia.Electrical.LT.Common.Utilities.XML
         public static string SerializeObject(T aObject)
         {
             string xmlizedString = null;
-            XmlTextWriter tCustomXmlTextWriter;
+            XmlTextWriter tXmlTextWriter;
 
             XmlSerializer xs = new XmlSerializer(typeof(T));
             
             // Same steps as CustomSerializeObject, but with the plain writer, so empty elements
             // are written in the short self-closing form.
-            using (tCustomXmlTextWriter = new XmlTextWriter(new MemoryStream(), Encoding.UTF8))
+            using (tXmlTextWriter = new XmlTextWriter(new MemoryStream(), Encoding.UTF8))
             {
-                xs.Serialize(tCustomXmlTextWriter, aObject);
+                xs.Serialize(tXmlTextWriter, aObject);
                 // As above, the first character of this string is the byte order mark that
                 // Substring(1) strips.
-                xmlizedString = CLXMLUtil<T>.UTF8ByteArrayToString(((MemoryStream)tCustomXmlTextWriter.BaseStream).ToArray());
+                xmlizedString = CLXMLUtil<T>.UTF8ByteArrayToString(((MemoryStream)tXmlTextWriter.BaseStream).ToArray());
             }
 
             xs = null;
@@ -80,17 +80,17 @@ namespace Dallatia.Electrical.LT.Common.Utilities.XML
         {          
             XmlSerializer tXmlSerializer = new XmlSerializer(typeof(T));
 
-            T tObjectLanguageBO;
+            T tObject;
             // GetBytes adds no byte order mark, so the stream starts directly with the XML. A null
             // string throws here, before any deserializing.
             using (MemoryStream xmlStream = new MemoryStream(StringToUTF8ByteArray(aXMLizedString)))
             {
-                tObjectLanguageBO = (T)tXmlSerializer.Deserialize(xmlStream);
+                tObject = (T)tXmlSerializer.Deserialize(xmlStream);
             }
 
             tXmlSerializer = null;
 
-            return tObjectLanguageBO;
+            return tObject;
         }
 
         // <summary> DESERIALIZE OBJECT METHOD OVERLOAD-2 </summary>
@@ -102,18 +102,18 @@ namespace Dallatia.Electrical.LT.Common.Utilities.XML
         {            
             XmlSerializer tXmlSerializer = new XmlSerializer(typeof(T));
 
-            T tObjectLanguageBO;
+            T tObject;
             // With detection on, a byte order mark in the file wins over aEncoding. aEncoding only
             // decides for files without a mark, and the reader decodes the text, not the encoding
             // named in the XML declaration.
             using (StreamReader objStreamReader = new StreamReader(aXMLPath, aEncoding, true))
             {
-                tObjectLanguageBO = (T)tXmlSerializer.Deserialize(objStreamReader);
+                tObject = (T)tXmlSerializer.Deserialize(objStreamReader);
             }
 
             tXmlSerializer = null;
 
-            return tObjectLanguageBO;
+            return tObject;
         }
 
         #endregion
