@@ -50,7 +50,10 @@ namespace Dallatia.Electrical.Tests
         [Fact]
         public void RetriesAPriceAndAvailabilityCallThatTimesOutTimeoutRetryTimesThenThrows()
         {
-            Assert.Equal(1 + new CLPriceAndAvailabilityBridge(_User).TimeoutRetry, BridgeTestHelper.Connections(null, () =>
+            short lTimeoutRetry = new CLPriceAndAvailabilityBridge(_User).TimeoutRetry;
+            Assert.True(lTimeoutRetry > 0);
+
+            Assert.Equal(1 + lTimeoutRetry, BridgeTestHelper.Connections(null, () =>
                 Assert.Throws<Microsoft.Web.Services3.ResponseProcessingException>(() => GetPriceAndAvailability("LT-100"))));
         }
 
